@@ -288,7 +288,7 @@ namespace SmallpoxMenu
             }
             else
             {
-                System.Windows.MessageBox.Show("Cannot locate the SEF Data Dictionary: " + filename);
+                System.Windows.MessageBox.Show("Cannot locate the CIRJ Data Dictionary: " + filename);
             }
 
             //Enable Button
