@@ -33,12 +33,11 @@ namespace Tests
             Directory.Delete(folder, true);
         }
 
-        Form1 Show(string rootAttributes, string sections)
+        void Show(string rootAttributes, string sections)
         {
             File.WriteAllText(Path.Combine(folder, "App", "markup.xml"), "<App " + rootAttributes + ">" + sections + "</App>");
             form = new Form1();
             form.Show();
-            return form;
         }
 
         T[] All<T>()
