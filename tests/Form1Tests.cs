@@ -51,11 +51,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// A script named *.exe that writes its arguments to the returned file.
+        /// A script in the working folder that writes its arguments to the returned file.
         /// </summary>
-        string Script(out string output)
+        string Script(string name, out string output)
         {
-            string path = Path.Combine(folder, "tool.exe");
+            string path = Path.Combine(folder, name);
             output = path + ".out";
             File.WriteAllText(path, "#!/bin/sh\necho \"$@\" > \"$0.out\"\n");
             Process.Start("chmod", "+x " + path).WaitForExit();
@@ -115,7 +115,7 @@ namespace Tests
         public void ButtonIsPlacedByPercentAndRunsItsFirstAction()
         {
             Show("", "<Buttons><Button Text=\"Quit\" LeftPct=\"0.25\" TopPct=\"0.5\" WidthPct=\"0.2\" HeightPct=\"0.1\">"
-                + "<Action Type=\"exit\" /><Action Type=\"shell\">" + Script(out string output) + "</Action>"
+                + "<Action Type=\"exit\" /><Action Type=\"shell\">" + Script("tool.exe", out string output) + "</Action>"
                 + "</Button></Buttons>");
 
             Button button = All<Button>().Single();
@@ -170,11 +170,20 @@ namespace Tests
         [Fact]
         public void ShellActionRunsTheProgramWithTheRestAsArguments()
         {
-            Show("", "<Buttons><Button><Action Kind=\"SHELL\">" + Script(out string output) + " -v one</Action></Button></Buttons>");
+            Show("", "<Buttons><Button><Action Kind=\"SHELL\">" + Script("tool.exe", out string output) + " -v one</Action></Button>"
+                + "<Button><Action Kind=\"shell\">runall</Action></Button></Buttons>");
 
-            All<Button>().Single().PerformClick();
+            All<Button>()[0].PerformClick();
 
             Assert.Equal("-v one", WaitForText(output));
+
+            // With no ".exe", the whole text names the program, not just its first three letters.
+            Script("run", out string cutOutput);
+            Script("runall", out string wholeOutput);
+            All<Button>()[1].PerformClick();
+
+            Assert.Equal("", WaitForText(wholeOutput));
+            Assert.False(File.Exists(cutOutput));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Xml;
 using System.Windows.Forms;
 using System.Threading;
@@ -116,6 +117,9 @@ namespace CustomApp
 
 				// Placed after the default size so WidthPct and HeightPct override it.
 				PositionControl(lbl, subElement);
+
+				// Resize reads WidthPct back from Tag.
+				lbl.Tag = subElement;
 
 				this.Controls.Add (lbl);
 			}
@@ -232,7 +236,7 @@ namespace CustomApp
 					}
 
 					// Add submenu buttons
-	       			if (subelement.GetElementsByTagName("MenuButton").Count > 0){
+	       			if (subelement.GetElementsByTagName("*").Cast<XmlElement>().Any(child => child.Name.ToLower().Equals("menubutton"))){
 						// Add menu items recursively which will add the suumenu items to the current submenu
 						AddMenuItems(item.DropDownItems, subelement.ChildNodes);
 					}
@@ -259,8 +263,10 @@ namespace CustomApp
 				// Check if SHELL command - this runs more complex commands that involve executing a program and passing arguments
 				if (type.ToLower().Equals("shell"))
 				{
-					// Get the path and command
-					string path = commandText.Substring(0, commandText.ToLower().IndexOf(".exe") + 4);
+					// Get the path and command. Text with no ".exe", such as a batch file or a
+					// command name, is the path as a whole.
+					int exeEnd = commandText.ToLower().IndexOf(".exe");
+					string path = exeEnd < 0 ? commandText : commandText.Substring(0, exeEnd + 4);
 					// Everything after the first ".exe" becomes the arguments, leading space
 					// included. "C:\a.exe -v" runs "C:\a.exe" with " -v".
 					string command = commandText.Substring(path.Length, commandText.Length - path.Length);
@@ -272,6 +278,7 @@ namespace CustomApp
 
 					process.StartInfo = startInfo;
 					process.Start();
+					process.Dispose();
 				}
 				else
 				{
@@ -286,6 +293,7 @@ namespace CustomApp
 
 						process.StartInfo = startInfo;
 						process.Start();
+						process.Dispose();
 					}
 					else if (type.ToLower().Equals("exit"))
 					{
@@ -374,10 +382,12 @@ namespace CustomApp
 					PositionControl(ctrl, buttonElement);
 				}
 
-				// Labels keep their load-time position; only their width follows the window.
+				// Labels keep their load-time position; only their width follows the window,
+				// as their WidthPct share where the markup gives one.
 				if (ctrl is Label){
 					// Adjust the width
-					ctrl.Width = this.Width;
+					XmlElement textElement = (XmlElement)ctrl.Tag;
+					ctrl.Width = textElement.HasAttribute("WidthPct") ? (int) Math.Round(this.Width * double.Parse(textElement.GetAttribute("WidthPct"))) : this.Width;
 				}
 			}
 
