@@ -741,7 +741,7 @@ namespace SmallpoxMenu
             win2.Show();
 
             //Disable Button
-            btnEnterCIF.IsEnabled = false;
+            btnEnterCEF.IsEnabled = false;
 
             bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Enter.exe";
@@ -770,7 +770,7 @@ namespace SmallpoxMenu
             }
 
             //Enable Button
-            btnEnterCIF.IsEnabled = true;
+            btnEnterCEF.IsEnabled = true;
         }
 
         private void btnCEF_PDF_Click(object sender, RoutedEventArgs e)

@@ -38,6 +38,7 @@ namespace SmallpoxMenu
             // about 4.5 seconds.
             if (this.ProgressCount > 9)
             {
+                ((DispatcherTimer)sender).Stop();
                 this.Close();
             }
         }
