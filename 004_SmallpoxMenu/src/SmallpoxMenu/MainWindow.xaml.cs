@@ -120,10 +120,8 @@ namespace SmallpoxMenu
             //Disable button
             btnInstructions.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "Response Strategy-Smallpox.pdf";
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 // The argument is a document path, not a program. The .NET Framework default of
                 // shell execute opens it with whatever program Windows associates with .pdf files.
@@ -152,17 +150,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnOutbreakInitiation.IsEnabled = false;
 
-            // Only fileExists2 gets an initial value. fileExists is assigned before it is read,
-            // which the compiler requires.
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Enter.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\Smallpox.prj";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // This opens the Smallpox project in Enter at the ReportingSource view. The
                     // project path is absolute, built from currentDirectory.
@@ -197,10 +190,8 @@ namespace SmallpoxMenu
             //Disable button
             btnCIRJ_PDF.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CIRJ_Form.pdf";
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CIRJ_Form.pdf");
                 Process.Start(info);
@@ -224,15 +215,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnTransmitCIRJtoState.IsEnabled = false;
            
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\DataPackager.exe";
             string filename2 = currentDirectory + @"\Packages" + @"\Scripts" + @"\LatestCIRJ_StatePkg.pks7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The packager receives the script by absolute path. The .pks7 script decides
                     // what is packaged and where the .edp7 output is written.
@@ -277,11 +265,9 @@ namespace SmallpoxMenu
             //Disable Button
             btnCIRJDataDictionary.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CIRJ_DataDictionary.html";
          
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CIRJ_DataDictionary.html");
                 Process.Start(info);
@@ -359,15 +345,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnEnterCIF.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Enter.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\Smallpox.prj";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // /view selects the CIF form within the shared Smallpox project. /record:'*'
                     // is passed through to Enter unchanged.
@@ -395,10 +378,8 @@ namespace SmallpoxMenu
             //Disable button
             btnCIF_PDF.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CIF_Form.pdf";
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CIF_Form.pdf");
                 Process.Start(info);
@@ -422,15 +403,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnTransmitCIFtoState.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\DataPackager.exe";
             string filename2 = currentDirectory + @"\Packages" + @"\Scripts" + @"\LatestCIF_StatePkg.pks7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     string args = "/script:" + currentDirectory + @"\Packages\Scripts\LatestCIF_StatePkg.pks7";
                     ProcessStartInfo info = new ProcessStartInfo(@"DataPackager.exe", args);
@@ -470,15 +448,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnTransmitCIFtoCDC.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\DataPackager.exe";
             string filename2 = currentDirectory + @"\Packages" + @"\Scripts" + @"\LatestCIF_CDCPkg.pks7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The trailing space after the script path ends up at the end of the command
                     // line.
@@ -520,15 +495,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnCIFDashboard.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\AnalysisDashboard.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\SmallpoxCIFDashboard.cvs7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The canvas is passed as a path relative to the working directory
                     // ".\Projects\Smallpox". The check above tests the same file through its
@@ -560,15 +532,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnCIFMap.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Mapping.exe";
             string filename2 = currentDirectory + @"\" + @"USCaseMap.map7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The map file is passed by bare name, so Mapping opens it from the working
                     // directory, which is the same place filename2 was checked.
@@ -600,15 +569,12 @@ namespace SmallpoxMenu
             SOSLoadingScreen win2 = new SOSLoadingScreen();
             win2.Show();           
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Analysis.exe";
             string filename2 = currentDirectory + @"\" + @"ExportCIFData.pgm7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // "ExportCIFData.pgm7" is resolved relative to the working directory. The
                     // program it contains decides what is exported and where.
@@ -643,11 +609,9 @@ namespace SmallpoxMenu
             //Disable Button
             btnCIFDataDictionary.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CIF_DataDictionary.html";
 
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CIF_DataDictionary.html");
                 Process.Start(info);
@@ -667,11 +631,9 @@ namespace SmallpoxMenu
             //Disable Button
             btnLabsDataDictionary.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CIF_LabTests_DataDictionary.html";
 
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CIF_LabTests_DataDictionary.html");
                 Process.Start(info);
@@ -691,11 +653,9 @@ namespace SmallpoxMenu
             //Disable Button
             btnImagesDataDictionary.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CIF_Images_DataDictionary.html";
 
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CIF_Images_DataDictionary.html");
                 Process.Start(info);
@@ -716,11 +676,9 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "NNDSS_Generic_CommonDataElements.xls";
 
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 // The .xls file opens through its file association, so a spreadsheet program must
                 // be registered for that extension.
@@ -743,15 +701,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnEnterCEF.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Enter.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\Smallpox.prj";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // This uses the same project as the CIF, with the Exposures view for contact
                     // exposure entries.
@@ -779,10 +734,8 @@ namespace SmallpoxMenu
             //Disable button
             btnCEF_PDF.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CEF_Form.pdf";
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CEF_Form.pdf");
                 Process.Start(info);
@@ -803,15 +756,12 @@ namespace SmallpoxMenu
             SOSLoadingScreen win2 = new SOSLoadingScreen();
             win2.Show();
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Analysis.exe";
             string filename2 = currentDirectory + @"\" + @"ExportCEFData.pgm7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     ProcessStartInfo info = new ProcessStartInfo(@"Analysis.exe", @"ExportCEFData.pgm7");
                     Process.Start(info);
@@ -839,11 +789,9 @@ namespace SmallpoxMenu
             //Disable Button
             btnCEFDataDictionary.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "CEF_DataDictionary.html";
 
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "CEF_DataDictionary.html");
                 Process.Start(info);
@@ -863,15 +811,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnCEFDashboard.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\AnalysisDashboard.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\SmallpoxCEFDashboard.cvs7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // This runs the same Dashboard launch as for the CIF, with the CEF canvas file
                     // in the same project folder.
@@ -902,15 +847,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnCEFMap.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Mapping.exe";
             string filename2 = currentDirectory + @"\" + @"USCaseMap.map7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The same map file serves both the CIF and CEF map buttons.
                     ProcessStartInfo info = new ProcessStartInfo(@"Mapping.exe", @"USCaseMap.map7");
@@ -940,15 +882,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnEnterSNF.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Enter.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\Smallpox.prj";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // This uses the same project with the CaseSummaryNotification view.
                     string args = "/project:" + currentDirectory + @"\Projects\Smallpox\Smallpox.prj" + @" /view:CaseSummaryNotification /record:'*'";
@@ -975,10 +914,8 @@ namespace SmallpoxMenu
             //Disable button
             btnSNF_PDF.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "SNF_Form.pdf";
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "SNF_Form.pdf");
                 Process.Start(info);
@@ -1002,15 +939,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnTransmitSNFtoState.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\DataPackager.exe";
             string filename2 = currentDirectory + @"\Packages" + @"\Scripts" + @"\LatestSNF_StatePkg.pks7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The SNF package script sits with the other package scripts under
                     // Packages\Scripts. Its output goes to Packages\State\SNF.
@@ -1050,15 +984,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnSNFDashboard.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\AnalysisDashboard.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\SmallpoxSNFDashboard.cvs7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     ProcessStartInfo info = new ProcessStartInfo(@"AnalysisDashboard.exe", @".\Projects\Smallpox\SmallpoxSNFDashboard.cvs7");
                     Process.Start(info);
@@ -1087,15 +1018,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnExportSNF.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Analysis.exe";
             string filename2 = currentDirectory + @"\" + @"ExportSNFData.pgm7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     ProcessStartInfo info = new ProcessStartInfo(@"Analysis.exe", @"ExportSNFData.pgm7");
                     Process.Start(info);
@@ -1128,11 +1056,9 @@ namespace SmallpoxMenu
             //Disable Button
             btnSNFDataDictionary.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "SNF_DataDictionary.html";
 
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 ProcessStartInfo info = new ProcessStartInfo(currentDirectory + @"\Documents\" + "SNF_DataDictionary.html");
                 Process.Start(info);
@@ -1156,15 +1082,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnEnterSEF.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Enter.exe";
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\Smallpox.prj";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // This uses the same project with the ExposuresSummary view.
                     string args = "/project:" + currentDirectory + @"\Projects\Smallpox\Smallpox.prj" + @" /view:ExposuresSummary /record:'*'";
@@ -1191,10 +1114,8 @@ namespace SmallpoxMenu
             //Disable button
             btnSEF_PDF.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "SEF_Form.pdf";
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 // Like the other form buttons, this opens a blank PDF form from the Documents
                 // folder through the shell.
@@ -1220,15 +1141,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnTransmitSEFtoState.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\DataPackager.exe";
             string filename2 = currentDirectory + @"\Packages" + @"\Scripts" + @"\LatestSEF_StatePkg.pks7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The SEF package script follows the same layout. Its output folder is
                     // Packages\State\SEF.
@@ -1268,15 +1186,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnExportSEF.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\Analysis.exe";
             string filename2 = currentDirectory + @"\" + @"ExportSEFData.pgm7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     ProcessStartInfo info = new ProcessStartInfo(@"Analysis.exe", @"ExportSEFData.pgm7");
                     Process.Start(info);
@@ -1311,15 +1226,12 @@ namespace SmallpoxMenu
             //Disable Button
             btnSEFDashboard.IsEnabled = false;
 
-            bool fileExists, fileExists2 = false;
             string filename = currentDirectory + @"\AnalysisDashboard.exe";            
             string filename2 = currentDirectory + @"\Projects" + @"\Smallpox" + @"\SmallpoxSEFDashboard.cvs7";
 
-            fileExists = File.Exists(filename);
-            fileExists2 = File.Exists(filename2);
-            if (fileExists)
+            if (File.Exists(filename))
             {
-                if (fileExists2)
+                if (File.Exists(filename2))
                 {
                     // The SEF canvas path is relative and lives in the same project folder as the
                     // other canvases. It is checked above through its absolute path.
@@ -1346,11 +1258,9 @@ namespace SmallpoxMenu
             //Disable Button
             btnSEFDataDictionary.IsEnabled = false;
 
-            bool fileExists = false;
             string filename = currentDirectory + @"\Documents\" + "SEF_DataDictionary.html";
          
-            fileExists = File.Exists(filename);
-            if (fileExists)
+            if (File.Exists(filename))
             {
                 // The data dictionary HTML opens in the program associated with .html files,
                 // normally the default browser.
