@@ -142,10 +142,10 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
             // The loading screen is shown without waiting. This handler keeps no reference to it
             // once it returns.
-            win2.Show();
+            loadingScreen.Show();
                     
             //Disable Button
             btnOutbreakInitiation.IsEnabled = false;
@@ -209,8 +209,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnTransmitCIRJtoState.IsEnabled = false;
@@ -259,8 +259,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnCIRJDataDictionary.IsEnabled = false;
@@ -339,8 +339,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
                         
             //Disable Button
             btnEnterCIF.IsEnabled = false;
@@ -397,8 +397,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnTransmitCIFtoState.IsEnabled = false;
@@ -442,8 +442,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnTransmitCIFtoCDC.IsEnabled = false;
@@ -489,8 +489,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnCIFDashboard.IsEnabled = false;
@@ -526,8 +526,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnCIFMap.IsEnabled = false;
@@ -566,8 +566,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();           
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();           
 
             string filename = currentDirectory + @"\Analysis.exe";
             string filename2 = currentDirectory + @"\" + @"ExportCIFData.pgm7";
@@ -695,8 +695,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnEnterCEF.IsEnabled = false;
@@ -753,8 +753,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             string filename = currentDirectory + @"\Analysis.exe";
             string filename2 = currentDirectory + @"\" + @"ExportCEFData.pgm7";
@@ -841,8 +841,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnCEFMap.IsEnabled = false;
@@ -876,8 +876,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnEnterSNF.IsEnabled = false;
@@ -933,8 +933,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnTransmitSNFtoState.IsEnabled = false;
@@ -978,8 +978,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnSNFDashboard.IsEnabled = false;
@@ -1012,8 +1012,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnExportSNF.IsEnabled = false;
@@ -1076,8 +1076,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
                         
             //Disable Button
             btnEnterSEF.IsEnabled = false;
@@ -1135,8 +1135,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnTransmitSEFtoState.IsEnabled = false;
@@ -1180,8 +1180,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnExportSEF.IsEnabled = false;
@@ -1220,8 +1220,8 @@ namespace SmallpoxMenu
         {
             myClickWaitTimer.Start();
             //Intro loading screen
-            SOSLoadingScreen win2 = new SOSLoadingScreen();
-            win2.Show();
+            SOSLoadingScreen loadingScreen = new SOSLoadingScreen();
+            loadingScreen.Show();
 
             //Disable Button
             btnSEFDashboard.IsEnabled = false;
