@@ -76,7 +76,7 @@ namespace SmallpoxMenu
         }
 
         // Mouse Click Wait Timer Event
-        static void mouseWaitTimer_Tick(object sender, EventArgs e)
+        static void myClickWaitTimer_Tick(object sender, EventArgs e)
         {
             // Stopping on the first tick makes the timer a one-shot 1-second window after each
             // click rather than a repeating timer.
@@ -109,9 +109,9 @@ namespace SmallpoxMenu
         /// second.
         /// </summary>
         private static DispatcherTimer myClickWaitTimer = new DispatcherTimer(
-               new TimeSpan(0, 0, 0, 1), DispatcherPriority.Background, new EventHandler(mouseWaitTimer_Tick), Dispatcher.CurrentDispatcher);
+               new TimeSpan(0, 0, 0, 1), DispatcherPriority.Background, new EventHandler(myClickWaitTimer_Tick), Dispatcher.CurrentDispatcher);
 
-        /// <summary>click event handlers////////////////////////////////////////////////////////////////////////////////////</summary>
+        // Click event handlers
         private void btnInstructions_Click(object sender, RoutedEventArgs e)
         {
             // The shared timer starts before the work begins, so a double click that lands during
