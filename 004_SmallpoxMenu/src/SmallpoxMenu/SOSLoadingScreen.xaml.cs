@@ -17,10 +17,10 @@ namespace SmallpoxMenu
         {
             WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
             InitializeComponent();
-            DispatcherTimer Timer = new DispatcherTimer();
-            Timer.Interval = TimeSpan.FromSeconds(0.5);
-            Timer.Tick += new EventHandler(timer_Tick);
-            Timer.Start();
+            DispatcherTimer timer = new DispatcherTimer();
+            timer.Interval = TimeSpan.FromSeconds(0.5);
+            timer.Tick += new EventHandler(timer_Tick);
+            timer.Start();
         }
 
         /// <summary>
