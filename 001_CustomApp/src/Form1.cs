@@ -165,40 +165,40 @@ namespace CustomApp
 		/// 900-pixel-wide window gives Left 225. Callers must set en-US first so double.Parse reads
 		/// a decimal point.
 		/// </summary>
-		private void PositionControl(Control ctrl, XmlElement buttonElement){
+		private void PositionControl(Control ctrl, XmlElement element){
 
 			// See if the left attribute is percentage based
-			if (buttonElement.HasAttribute("LeftPct"))	
+			if (element.HasAttribute("LeftPct"))	
 			{
 			   // Change it to a number based on the window width           
-			   double buttonLeft = double.Parse (buttonElement.GetAttribute("LeftPct")); 
-			   int leftPixels = (int) Math.Round(this.Width * buttonLeft);
+			   double leftPct = double.Parse (element.GetAttribute("LeftPct")); 
+			   int leftPixels = (int) Math.Round(this.Width * leftPct);
 
 				ctrl.Left = leftPixels;
 			}
 
-			if (buttonElement.HasAttribute("TopPct"))
+			if (element.HasAttribute("TopPct"))
 			{
 			   // Change it to a number based on the window height           
-			   double buttonTop = double.Parse (buttonElement.GetAttribute("TopPct")); 
-			   int topPixels = (int) Math.Round(this.Height * buttonTop);
+			   double topPct = double.Parse (element.GetAttribute("TopPct")); 
+			   int topPixels = (int) Math.Round(this.Height * topPct);
 
 			   ctrl.Top = topPixels;
 			}
 
 			// Look for a height percentage
-			if (buttonElement.HasAttribute("HeightPct")) 
+			if (element.HasAttribute("HeightPct")) 
 			{
-				double heightPct = double.Parse(buttonElement.GetAttribute("HeightPct"));
+				double heightPct = double.Parse(element.GetAttribute("HeightPct"));
 				int heightPixels = (int) Math.Round(this.Height * heightPct);
 
 				ctrl.Height = heightPixels;
 			}
 
 			// Look for a width percentage
-			if (buttonElement.HasAttribute("WidthPct")) 
+			if (element.HasAttribute("WidthPct")) 
 			{
-				double widthPct = double.Parse(buttonElement.GetAttribute("WidthPct"));
+				double widthPct = double.Parse(element.GetAttribute("WidthPct"));
 				int widthPixels = (int) Math.Round(this.Width * widthPct);
 
 				ctrl.Width = widthPixels;
@@ -319,10 +319,10 @@ namespace CustomApp
 			// sender is the button that was created. Get the element attached to each button
 			if (sender is Control){
 				// Get the XmlElement from the tag
-				XmlElement ctrl = (XmlElement) ((Control) sender).Tag;
+				XmlElement element = (XmlElement) ((Control) sender).Tag;
 				
 				// Get the action to call
-				XmlNodeList nl = ctrl.GetElementsByTagName("Action");
+				XmlNodeList nl = element.GetElementsByTagName("Action");
 				if (nl.Count > 0){
 					// The button has only one action so this will the the first and only action
 					XmlElement action = (XmlElement) nl[0];
@@ -346,9 +346,9 @@ namespace CustomApp
 		private void menu_Click(object sender, EventArgs e){
 			if (sender is ToolStripMenuItem){
 				// Get the XmlElement from the tag
-				XmlElement ctrl = (XmlElement) ((ToolStripMenuItem) sender).Tag;
+				XmlElement element = (XmlElement) ((ToolStripMenuItem) sender).Tag;
 					
-				foreach (XmlElement subElement in ctrl.ChildNodes){
+				foreach (XmlElement subElement in element.ChildNodes){
 					if (subElement.Name.Equals("Action")){
 						// Get the operation element to perform
 						string commandText = subElement.InnerText.Trim();
@@ -377,9 +377,9 @@ namespace CustomApp
 				if (ctrl is Button || ctrl is PictureBox)
 				{
 					// Adjust its position and size based on the window size
-					XmlElement buttonElement = (XmlElement)ctrl.Tag;
+					XmlElement element = (XmlElement)ctrl.Tag;
 
-					PositionControl(ctrl, buttonElement);
+					PositionControl(ctrl, element);
 				}
 
 				// Labels keep their load-time position; only their width follows the window,
