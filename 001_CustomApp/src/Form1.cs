@@ -207,9 +207,8 @@ namespace CustomApp
 
 		private void ProcessMenu(XmlElement element){
 			// Loop through the Menu Items and add them on the menu stip
-			int cnt = element.ChildNodes.Count;
 			// An empty menu section adds no strip at all.
-			if (cnt > 0){
+			if (element.ChildNodes.Count > 0){
 
 				// Create a menu strip
 				MenuStrip menu = new MenuStrip();
